@@ -4,7 +4,7 @@ namespace LT778
     /// Holds the radio's memory image in parallel arrays. Within one region, every per-channel
     /// array has the same length, so one index addresses the same channel in all of them.
     /// </summary>
-    public class TempData778
+    public class DataLt778
     {
 
         /// <summary>
