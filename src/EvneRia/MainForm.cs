@@ -20,7 +20,7 @@ namespace EvneRia
         // Serial port, baud rate and language, each ended by "\r" (see SubFunc).
         public static readonly string IniFileName = Path.Combine(Application.StartupPath, "LT778Set.ini");
 
-        private DataLt778 dataLt778 = new DataLt778();
+        internal DataLt778 dataLt778 = new DataLt778();
         private bool gridLoading;
 
         private Label lblPort;

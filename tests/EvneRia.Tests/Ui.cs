@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Linq;
@@ -22,17 +23,37 @@ namespace EvneRia.Tests
         public string Password;
         private readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
 
+        // One UI thread for all the tests, as the program has: Mono's WinForms posts every
+        // SynchronizationContext callback to the thread that first used it.
+        private static readonly BlockingCollection<Action> work = new BlockingCollection<Action>();
+        private static readonly Thread uiThread = StartUiThread();
+
+        private static Thread StartUiThread()
+        {
+            Thread thread = new Thread(() =>
+            {
+                foreach (Action action in work.GetConsumingEnumerable())
+                {
+                    action();
+                }
+            });
+            thread.IsBackground = true;
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            return thread;
+        }
+
         public static void Run(Action body)
         {
             Exception failure = null;
-            Thread thread = new Thread(() =>
+            ManualResetEventSlim done = new ManualResetEventSlim();
+            work.Add(() =>
             {
                 try { body(); }
                 catch (Exception e) { failure = e; }
+                done.Set();
             });
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            thread.Join();
+            done.Wait();
             if (failure != null)
             {
                 throw new Exception(failure.Message, failure);
@@ -87,9 +108,10 @@ namespace EvneRia.Tests
         public void Dispose()
         {
             timer.Dispose();
+            // Closing (not only disposing) lets the comm dialog reset the shared state it keeps.
             foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
             {
-                form.Dispose();
+                form.Close();
             }
         }
     }
