@@ -119,9 +119,9 @@ namespace EvneRia
             try
             {
                 // The line is rebuilt as its first 7 characters, then stringdata, then the 6
-                // characters found at column 32. If the line is missing or too short, it is left
-                // unchanged.
-                StrRdata = ChSetForm.FileAllCotent[addrIndex].Substring(32, 6);
+                // characters found at column 33, after the 26 data characters. If the line is
+                // missing or too short, it is left unchanged.
+                StrRdata = ChSetForm.FileAllCotent[addrIndex].Substring(33, 6);
                 StrRdata = stringdata + StrRdata;
                 ChSetForm.FileAllCotent[addrIndex] = ChSetForm.FileAllCotent[addrIndex].Substring(0, 7) + StrRdata;
             }

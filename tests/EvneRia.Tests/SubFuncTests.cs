@@ -25,6 +25,16 @@ namespace EvneRia.Tests
         }
 
         [Fact]
+        public void WriteStringData13ToRamReplacesTheDataAndKeepsBothEnds()
+        {
+            ChSetForm.FileAllCotent = MemoryFile();
+            SubFunc.WriteStringData13ToRam("ffeeddccbbaa99887766554433", 13);
+            Assert.Equal(":00000D" + "ffeeddccbbaa99887766554433" + "tail02", ChSetForm.FileAllCotent[1]);
+            Assert.Equal("ffeeddccbbaa99887766554433", SubFunc.ReadStringData13FromRam(13));
+            Assert.Equal(MemoryFile()[0], ChSetForm.FileAllCotent[0]);
+        }
+
+        [Fact]
         public void ByteToStringGivesTwoLowercaseHexDigits()
         {
             Assert.Equal("0a", SubFunc.ByteToString(10));
