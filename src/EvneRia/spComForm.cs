@@ -1511,14 +1511,18 @@ namespace EvneRia
 
 
         /// <summary>
-        /// Fills only the flag and tone fields; EUFrequencytable is not set here. An entry with
-        /// byte 5 = 0xFF leaves its fields as they were, while Number still advances.
+        /// Same layout as ChannelReceivingFrequencyM10, stored in the EU tables. An entry with
+        /// byte 5 = 0xFF gets an empty frequency and keeps its other fields, while Number still
+        /// advances.
         /// </summary>
         public void ChannelReceivingFrequencyEU(byte[] channelData)
         {
             // 通道读操作
             if (channelData[5] != 0xFF)
             {
+                string FrequencyValue = ((channelData[5] * 256 * 5000 + channelData[4] * 5000) / 1000000.0).ToString("F5");
+                dataLt778.EUFrequencytable[Number] = FrequencyValue;
+
                 dataLt778.EUAMPower[Number] = 0;
                 if ((channelData[9] & 0x20) != 0)
                 {
@@ -1604,6 +1608,10 @@ namespace EvneRia
                 dataLt778.EURBTone[Number] = channelData[15];
                 dataLt778.EUCTCSSDCSDecode[Number] = SubAudioSerialDecode(channelData);
                 dataLt778.EUCTCSSDCSEncode[Number] = SubAudioSerialEncode(channelData);
+            }
+            else
+            {
+                dataLt778.EUFrequencytable[Number] = "";
             }
             Number++;
         }
