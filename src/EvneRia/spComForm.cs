@@ -2993,38 +2993,38 @@ namespace EvneRia
         //解码数据
         private void CTCSSToneOutputSetting(int decode, int encode)
         {
-            // This is the inverse of SubAudioSerialDecode and SubAudioSerialEncode. Values above
-            // 158 go out as mode 3 with index value − 158. Values above 51 go out as mode 2 with
-            // index value − 51, and values above 1 as mode 1 with index value − 1. Smaller values
-            // leave both bytes zero. Example: 60 → byte 10 |= 0x02, byte 11 = 9. The caller must
-            // have zeroed bytes 10–13.
-            if (decode > 158)
+            // This is the inverse of SubAudioSerialDecode and SubAudioSerialEncode. Values from
+            // 158 go out as mode 3 with index value − 158. Values from 51 go out as mode 2 with
+            // index value − 51, and values from 1 as mode 1 with index value − 1. 0 leaves both
+            // bytes zero. Example: 60 → byte 10 |= 0x02, byte 11 = 9. The caller must have zeroed
+            // bytes 10–13.
+            if (decode >= 158)
             {
                 channelDataWrite[10] = (byte)(channelDataWrite[10] | Convert.ToByte("03", 16));
                 channelDataWrite[11] = (byte)(decode - 1 - 50 - 107);
             }
-            else if (decode > 51)
+            else if (decode >= 51)
             {
                 channelDataWrite[10] = (byte)(channelDataWrite[10] | Convert.ToByte("02", 16));
                 channelDataWrite[11] = (byte)(decode - 1 - 50);
             }
-            else if (decode > 1)
+            else if (decode >= 1)
             {
                 channelDataWrite[10] = (byte)(channelDataWrite[10] | Convert.ToByte("01", 16));
                 channelDataWrite[11] = (byte)(decode - 1);
             }
 
-            if (encode > 158)
+            if (encode >= 158)
             {
                 channelDataWrite[12] = (byte)(channelDataWrite[12] | Convert.ToByte("03", 16));
                 channelDataWrite[13] = (byte)(encode - 1 - 50 - 107);
             }
-            else if (encode > 51)
+            else if (encode >= 51)
             {
                 channelDataWrite[12] = (byte)(channelDataWrite[12] | Convert.ToByte("02", 16));
                 channelDataWrite[13] = (byte)(encode - 1 - 50);
             }
-            else if (encode > 1)
+            else if (encode >= 1)
             {
                 channelDataWrite[12] = (byte)(channelDataWrite[12] | Convert.ToByte("01", 16));
                 channelDataWrite[13] = (byte)(encode - 1);
