@@ -2958,10 +2958,10 @@ namespace EvneRia
             channelDataPublicWrite[0] = (byte)((FrequencyDec1) >> 8);
             channelDataPublicWrite[1] = (byte)((FrequencyDec1) & 0xFF);
 
-            int FrequencyDec2 = frequency % 10000;
-            // The offset is carried only when the remainder modulo 10 kHz is exactly 1250 Hz. Any
-            // other part below 5 kHz is dropped by the integer division. Example: 145 506 250 Hz →
-            // 29101 steps and no offset, which reads back as 145.50500.
+            int FrequencyDec2 = frequency % 5000;
+            // The offset is carried only when what is left over the 5 kHz steps is exactly 1250 Hz.
+            // Any other part below 5 kHz is dropped by the integer division. Example: 145 506 250
+            // Hz → 29101 steps and the 1250 Hz offset, which reads back as 145.50625.
             if (FrequencyDec2 == 1250)
             {
                 channelDataPublicWrite[2] = (byte)((FrequencyDec2) >> 8);
