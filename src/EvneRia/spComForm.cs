@@ -498,10 +498,10 @@ namespace EvneRia
             // 如果字节长度大于 12，进行截取
             if (passwordByteLength > 12)
             {
-                // When the text needs more than 12 bytes in the system ANSI code page, only its
-                // last (byteLength − 12) characters are kept. A 16-character ASCII string
-                // therefore keeps its final 4. Text of 12 bytes or fewer is left whole.
-                passwordComparison = passwordComparison.Substring(passwordComparison.Length - (passwordByteLength - 12));
+                // When the text needs more than 12 bytes in the system ANSI code page, (byteLength
+                // − 12) characters are cut from its end. A 16-character ASCII string therefore
+                // keeps its first 12. Text of 12 bytes or fewer is left whole.
+                passwordComparison = passwordComparison.Substring(0, passwordComparison.Length - (passwordByteLength - 12));
             }
         }
         // 数据处理方法
