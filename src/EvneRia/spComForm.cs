@@ -48,15 +48,15 @@ namespace EvneRia
         //==================================================================
         private static string passwordComparison;        //密码比较
         /// <summary>
-        /// Rows are messages and columns are English then Chinese, so this table is read as
+        /// Rows are messages and columns are Chinese then English, so this table is read as
         /// [message, LanguageNum]. The tables below are the transpose: one row per language (row 0
         /// Chinese, row 1 English), read as [LanguageNum, 0].
         /// </summary>
         public  string[,] ErrorMessages_ChEn = new string[,]
         {
-            { "Error processing data: ", "处理数据时出错：" },      // 数据处理错误提示
-            { "Error sending data: ", "发送数据时出错：" },         // 发送数据错误提示
-            { "Failed to initialize serial port: ", "初始化串口失败：" } // 串口初始化错误提示
+            { "处理数据时出错：", "Error processing data: " },      // 数据处理错误提示
+            { "发送数据时出错：", "Error sending data: " },         // 发送数据错误提示
+            { "初始化串口失败：", "Failed to initialize serial port: " } // 串口初始化错误提示
         };
         // 字符串数组 ChineseOrEnglish
         //面板标题
