@@ -53,7 +53,10 @@ namespace EvneRia.Tests
                 catch (Exception e) { failure = e; }
                 done.Set();
             });
-            done.Wait();
+            if (!done.Wait(120000))
+            {
+                throw new TimeoutException("The UI thread is stuck.");
+            }
             if (failure != null)
             {
                 throw new Exception(failure.Message, failure);
@@ -75,6 +78,11 @@ namespace EvneRia.Tests
                 {
                     Titles.Add(form.Text);
                     Messages.Add(form.Controls.OfType<Label>().Single().Text);
+                    form.Close();
+                }
+                else if (form.GetType().Name == "MessageBoxForm")
+                {
+                    Titles.Add(form.Text);
                     form.Close();
                 }
                 else if (form is PWForm)
