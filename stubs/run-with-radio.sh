@@ -15,6 +15,6 @@ trap 'kill $socat_pid $radio_pid 2>/dev/null' EXIT
 while [ ! -e $link/radio ] || [ ! -e $link/program ]; do sleep 0.1; done
 mono stubs/bin/Debug/net48/RadioStandIn.exe $link/radio "$image" & radio_pid=$!
 ini=src/bin/Debug/net48/LT778Set.ini
-language=$( [ -e $ini ] && tr '\r' '\n' < $ini | sed -n 3p )
+language=$(tr '\r' '\n' < $ini 2>/dev/null | sed -n 3p)
 printf '%s\r9600\r%s\r' $link/program "${language:-Chinese}" > $ini
 mono src/bin/Debug/net48/EvneRia.exe
