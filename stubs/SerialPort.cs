@@ -131,11 +131,10 @@ namespace System.IO.Ports
             {
                 throw new InvalidOperationException("The port is closed.");
             }
-            byte[] data = buffer.Skip(offset).Take(count).ToArray();
             int done = 0;
-            while (done < data.Length)
+            while (done < count)
             {
-                byte[] rest = data.Skip(done).ToArray();
+                byte[] rest = buffer.Skip(offset + done).Take(count - done).ToArray();
                 long n = (long)write(fd, rest, (UIntPtr)rest.Length);
                 if (n < 0)
                 {
