@@ -1264,15 +1264,16 @@ namespace EvneRia
         }
 
         /// <summary>
-        /// Same flag layout as the VFOMEM decoder, but the frequency is taken from bytes 5:4 only.
+        /// Same layout as the VFOMEM decoder, including the offset in bytes 7:6.
         /// </summary>
         public void ChannelReceivingFrequencyM10(byte[] channelData)
         {
             // 通道读操作
             if (channelData[5] != 0xFF)
             {
+                int FrequencyDec = (channelData[7] << 8) | (channelData[6]);
                 // 计算第二部分，即 FrequencyDec 转换为 MHz 并保持小数点后五位
-                string FrequencyValue = ((channelData[5] * 256 * 5000 + channelData[4] * 5000) / 1000000.0).ToString("F5");
+                string FrequencyValue = ((channelData[5] * 256 * 5000 + channelData[4] * 5000) / 1000000.0 + FrequencyDec / 1000000.0).ToString("F5");
                 dataLt778.M10Frequencytable[Number] = FrequencyValue;
 
                 dataLt778.M10AMPower[Number] = 0;
@@ -1395,8 +1396,9 @@ namespace EvneRia
             // 通道读操作
             if (channelData[5] != 0xFF)
             {
+                int FrequencyDec = (channelData[7] << 8) | (channelData[6]);
                 // 计算第二部分，即 FrequencyDec 转换为 MHz 并保持小数点后五位
-                string FrequencyValue = ((channelData[5] * 256 * 5000 + channelData[4] * 5000) / 1000000.0).ToString("F5");
+                string FrequencyValue = ((channelData[5] * 256 * 5000 + channelData[4] * 5000) / 1000000.0 + FrequencyDec / 1000000.0).ToString("F5");
                 dataLt778.HFFrequencytable[Number] = FrequencyValue;
 
                 dataLt778.HFAMPower[Number] = 0;
@@ -1520,7 +1522,8 @@ namespace EvneRia
             // 通道读操作
             if (channelData[5] != 0xFF)
             {
-                string FrequencyValue = ((channelData[5] * 256 * 5000 + channelData[4] * 5000) / 1000000.0).ToString("F5");
+                int FrequencyDec = (channelData[7] << 8) | (channelData[6]);
+                string FrequencyValue = ((channelData[5] * 256 * 5000 + channelData[4] * 5000) / 1000000.0 + FrequencyDec / 1000000.0).ToString("F5");
                 dataLt778.EUFrequencytable[Number] = FrequencyValue;
 
                 dataLt778.EUAMPower[Number] = 0;
