@@ -825,6 +825,11 @@ namespace EvneRia
             {
                 spComForm.FistCatchNum = 1;
                 SerialSendDatas("50524F4752414D");
+                // A failed send has already closed the port and reset the dialog.
+                if (!sp1.IsOpen)
+                {
+                    return;
+                }
                 serialTimer1.Interval = 20;
                 serialTimer1.Enabled = true;
 
@@ -854,6 +859,11 @@ namespace EvneRia
             {
                 spComForm.FistCatchNum = 1;
                 SerialSendDatas("50524F4752414D");
+                // A failed send has already closed the port and reset the dialog.
+                if (!sp1.IsOpen)
+                {
+                    return;
+                }
                 serialTimer1.Interval = 20;
                 serialTimer1.Enabled = true;
 
