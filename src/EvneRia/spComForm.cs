@@ -356,6 +356,7 @@ namespace EvneRia
                 // the progress bar from it. With the check on, those calls throw
                 // InvalidOperationException under the debugger.
                 Control.CheckForIllegalCrossThreadCalls = false;    // 关闭线程安全检查
+                sp1.DataReceived -= Sp1_DataReceived;   // a repeated open adds no second handler
                 sp1.DataReceived += Sp1_DataReceived;   // 关联事件
                 sp1.Open();
                 return 1;
