@@ -1060,6 +1060,7 @@ namespace EvneRia
 
             // Shown without an owner; it blocks the calling thread until OK or close.
             messageBoxForm.ShowDialog();
+            messageBoxForm.Dispose();
         }
         // ============================= 读 写 数 据 调 用 函 数 ======================
         public int SubAudioSerialDecode(byte[] channelData)
