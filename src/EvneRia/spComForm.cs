@@ -3687,11 +3687,12 @@ namespace EvneRia
         {
             ClearChannelData();
 
-            // The text must encode to at most 16 UTF-8 bytes to stay inside the data area at
-            // offsets 4–19. A null string makes GetBytes throw ArgumentNullException, which is
-            // caught in Sp1_DataReceived. On read each byte becomes one char and 0x00 bytes are
-            // dropped, so the zero padding left by ClearChannelData does not show.
-            byte[] asciiBytes = Encoding.UTF8.GetBytes(infoString);
+            // Each char goes out as the one byte it was read from (ISO-8859-1, the inverse of the
+            // read side's byte → char), so text read from the radio goes back unchanged. It must
+            // stay within 16 chars, the data area at offsets 4–19. A null string makes GetBytes
+            // throw ArgumentNullException, which is caught in Sp1_DataReceived. On read 0x00
+            // bytes are dropped, so the zero padding left by ClearChannelData does not show.
+            byte[] asciiBytes = Encoding.GetEncoding(28591).GetBytes(infoString);
             int length = asciiBytes.Length;
 
             // 设置通道写入数据
